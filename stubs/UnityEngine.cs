@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine: the members the scripts call; it takes the start's input and records what they ask for.
+// Stand-in for the Unity engine: the members the scripts call; records what they ask for.
 using System.Collections;
 using System.Collections.Generic;
 

@@ -63,6 +63,7 @@ public class Jobs
         Program.Load(1);
         Program.Frame("escape");
         Assert.True(Level.ifpause);
+        Assert.Equal(0, Time.timeScale);
     }
 
     [Fact]

@@ -75,6 +75,7 @@ public class level_complete1 : MonoBehaviour {
         if (Input.GetKeyDown(KeyCode.Escape))
         {
             ifpause = true;
+            Time.timeScale = 0f;
 
         }
 
